@@ -1,0 +1,38 @@
+using Xunit;
+
+public class UIManagerTests
+{
+    static readonly string[] StartScreen = { "infoButton", "localButton", "startPanel", "footerStart", "MainCanvas" };
+
+    static Scene ClickAll(params string[] names)
+    {
+        var scene = new Scene();
+        foreach (var name in names)
+        {
+            scene.Click(name);
+        }
+        return scene;
+    }
+
+    [Fact]
+    public void StartShowsTheStartScreen()
+    {
+        Assert.Equal(StartScreen, ClickAll().Shown());
+    }
+
+    [Fact]
+    public void LocalButtonSwapsStartAndSettingsPanels()
+    {
+        var shown = ClickAll("localButton").Shown();
+        Assert.Contains("settingPanel", shown);
+        Assert.DoesNotContain("startPanel", shown);
+        Assert.Equal(StartScreen, ClickAll("localButton", "localButton").Shown());
+    }
+
+    [Fact]
+    public void InfoButtonShowsInfoAloneThenTheStartScreen()
+    {
+        Assert.Equal(new[] { "infoPanel", "MainCanvas" }, ClickAll("infoButton").Shown());
+        Assert.Equal(StartScreen, ClickAll("localButton", "infoButton", "infoButton").Shown());
+    }
+}
