@@ -12,7 +12,7 @@ for (string name; (name = Console.ReadLine()) != null;)
 // The start scene: does the engine's part for UIManager and no more.
 public class Scene
 {
-    readonly Dictionary<string, GameObject> objects = new Dictionary<string, GameObject>();
+    readonly Dictionary<string, GameObject> objects = new();
 
     public Scene()
     {
@@ -27,6 +27,8 @@ public class Scene
             }
             field.SetValue(manager, gameObject);
         }
+        objects["arButton"] = new GameObject("arButton");
+        objects["arButton"].AddComponent<Button>().onClick.AddListener(manager.GoToArScene);
         foreach (var name in new[] { "settingPanel", "infoPanel", "ARCanvas" })
         {
             objects[name].SetActive(false);

@@ -96,6 +96,8 @@ public class UIManager : MonoBehaviour
 
     public void GoToArScene()
     {
+        MainCanvas.SetActive(false);
+        ARCanvas.SetActive(true);
     }
 
    

@@ -10,7 +10,7 @@ namespace UnityEngine
     {
         public string name;
         public bool activeSelf { get; private set; } = true;
-        readonly List<object> components = new List<object>();
+        readonly List<object> components = new();
 
         public GameObject(string name) => this.name = name;
 
@@ -36,7 +36,7 @@ namespace UnityEngine.UI
 {
     public class Button
     {
-        public readonly ButtonClickedEvent onClick = new ButtonClickedEvent();
+        public readonly ButtonClickedEvent onClick = new();
 
         public class ButtonClickedEvent
         {

@@ -2,7 +2,7 @@ using Xunit;
 
 public class UIManagerTests
 {
-    static readonly string[] StartScreen = { "infoButton", "localButton", "startPanel", "footerStart", "MainCanvas" };
+    static readonly string[] StartScreen = { "infoButton", "localButton", "startPanel", "footerStart", "MainCanvas", "arButton" };
 
     static Scene ClickAll(params string[] names)
     {
@@ -32,7 +32,15 @@ public class UIManagerTests
     [Fact]
     public void InfoButtonShowsInfoAloneThenTheStartScreen()
     {
-        Assert.Equal(new[] { "infoPanel", "MainCanvas" }, ClickAll("infoButton").Shown());
+        Assert.Equal(new[] { "infoPanel", "MainCanvas", "arButton" }, ClickAll("infoButton").Shown());
         Assert.Equal(StartScreen, ClickAll("localButton", "infoButton", "infoButton").Shown());
+    }
+
+    [Fact]
+    public void ArButtonShowsTheArCanvas()
+    {
+        var shown = ClickAll("arButton").Shown();
+        Assert.Contains("ARCanvas", shown);
+        Assert.DoesNotContain("MainCanvas", shown);
     }
 }
