@@ -2,8 +2,8 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Switches the start screen between the start, settings and info panels. Each bool records whether
-/// its panel was last opened by its toggle.
+/// Switches the start screen between the start, settings and info panels. isSettings and isInfo record
+/// whether their panel is open.
 /// </summary>
 public class UIManager : MonoBehaviour
 {
@@ -88,6 +88,7 @@ public class UIManager : MonoBehaviour
             startPanel.SetActive(true);
             // Closing info always lands on the start panel, even if settings was open before.
             settingPanel.SetActive(false);
+            isSettings = false;
             // Nothing in this class changes isStart, so the footer always returns here.
             footerStart.SetActive(isStart);
         }

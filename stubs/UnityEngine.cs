@@ -1,5 +1,4 @@
-// A plain stand-in for the Unity engine, which is not rebuilt: only the members that UIManager and
-// the example call.
+// A stand-in for the Unity engine, which is not rebuilt.
 namespace UnityEngine
 {
     public class SerializeField : Attribute { }

@@ -37,6 +37,12 @@ public class UIManagerTests
     }
 
     [Fact]
+    public void SettingsOpenAtOnceAfterInfoCloses()
+    {
+        Assert.Contains("settingPanel", ClickAll("localButton", "infoButton", "infoButton", "localButton").Shown());
+    }
+
+    [Fact]
     public void ArButtonShowsTheArCanvas()
     {
         var shown = ClickAll("arButton").Shown();
