@@ -16,18 +16,18 @@ public class Scene
 
     public Scene()
     {
-        var manager = new GameObject("UIManager").AddComponent<UIManager>();
+        var manager = new GameObject().AddComponent<UIManager>();
         var flags = BindingFlags.NonPublic | BindingFlags.Instance;
         foreach (var field in typeof(UIManager).GetFields(flags).Where(f => f.IsDefined(typeof(SerializeField))))
         {
-            var gameObject = objects[field.Name] = new GameObject(field.Name);
+            var gameObject = objects[field.Name] = new GameObject();
             if (field.Name.EndsWith("Button"))
             {
                 gameObject.AddComponent<Button>();
             }
             field.SetValue(manager, gameObject);
         }
-        objects["arButton"] = new GameObject("arButton");
+        objects["arButton"] = new GameObject();
         objects["arButton"].AddComponent<Button>().onClick.AddListener(manager.GoToArScene);
         foreach (var name in new[] { "settingPanel", "infoPanel", "ARCanvas" })
         {

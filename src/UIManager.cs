@@ -25,19 +25,19 @@ public class UIManager : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        infoButton.SetActive(true);
-        localButton.SetActive(true); 
         startPanel.SetActive(true);
         footerStart.SetActive(true);
 
         if (infoButton != null)
         {
+            infoButton.SetActive(true);
             // The click handlers are wired here in code, once per Start call.
             infoButton.GetComponent<Button>().onClick.AddListener(ToggleInfo);
         }
         else { Debug.Log("No InfoButton"); }
         if (localButton != null)
         {
+            localButton.SetActive(true);
             localButton.GetComponent<Button>().onClick.AddListener(ToggleSettings);
         }
         else { Debug.Log("No LocalButton"); }

@@ -7,11 +7,8 @@ namespace UnityEngine
 
     public class GameObject
     {
-        public string name;
         public bool activeSelf { get; private set; } = true;
         readonly List<object> components = new();
-
-        public GameObject(string name) => this.name = name;
 
         public void SetActive(bool value) => activeSelf = value;
 
